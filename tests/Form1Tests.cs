@@ -36,14 +36,22 @@ namespace Julia_UI.Tests
             }
         }
 
+        public static TheoryData<string, Func<double[], double[], int, int[], byte[]>> Types_and_colour_functions()
+        {
+            return new TheoryData<string, Func<double[], double[], int, int[], byte[]>>
+            {
+                { "Julia set", Fractal_Generator.Julia_Color },
+                { "Expotential Set (sin)", Fractal_Generator.Exponential_Color },
+                { "Sinh(z^2)", Fractal_Generator.Sinh_z_square_Color },
+                { "Expotential Set (Cosinh)", Fractal_Generator.Exponential_plus_linear_Color },
+                { "z^3", Fractal_Generator.Z_power_3_Color },
+                { "z^4", Fractal_Generator.Z_power_4_Color },
+            };
+        }
+
         [Theory]
-        [InlineData("Julia set", nameof(Fractal_Generator.Julia_Color))]
-        [InlineData("Expotential Set (sin)", nameof(Fractal_Generator.Exponential_Color))]
-        [InlineData("Sinh(z^2)", nameof(Fractal_Generator.Sinh_z_square_Color))]
-        [InlineData("Expotential Set (Cosinh)", nameof(Fractal_Generator.Exponential_plus_linear_Color))]
-        [InlineData("z^3", nameof(Fractal_Generator.Z_power_3_Color))]
-        [InlineData("z^4", nameof(Fractal_Generator.Z_power_4_Color))]
-        public void Create_Fractal_paints_each_pixel_with_the_types_colour_function(string fractal_type, string colour_function)
+        [MemberData(nameof(Types_and_colour_functions))]
+        public void Create_Fractal_paints_each_pixel_with_the_types_colour_function(string fractal_type, Func<double[], double[], int, int[], byte[]> colour_function)
         {
             using (var form = new Form1())
             {
@@ -58,8 +66,7 @@ namespace Julia_UI.Tests
 
                 Assert.Equal(new Size(10, 10), image.Size);
                 // Start 1/0 less xoff 2 puts the view at -3..1 by -4..0; pixel (3, 7) is at -1.6 - 1.0i.
-                var expected = (byte[])typeof(Fractal_Generator).GetMethod(colour_function).Invoke(null,
-                    new object[] { new[] { -1.6, -1.0 }, new[] { -1.0, -1.0 }, 20, new[] { 0, 1, 2 } });
+                var expected = colour_function(new[] { -1.6, -1.0 }, new[] { -1.0, -1.0 }, 20, new[] { 0, 1, 2 });
                 var pixel = image.GetPixel(3, 7);
                 Assert.Equal(expected, new[] { pixel.R, pixel.G, pixel.B, pixel.A });
             }
