@@ -41,7 +41,7 @@ namespace Julia_UI
 
 
             BitmapData data = q1.LockBits(new Rectangle(0, 0, q1.Width, q1.Height),
-                ImageLockMode.ReadOnly, q1.PixelFormat);
+                ImageLockMode.WriteOnly, q1.PixelFormat);
 
             #endregion
 
@@ -109,7 +109,7 @@ namespace Julia_UI
 
 
             BitmapData data = q1.LockBits(new Rectangle(0, 0, q1.Width, q1.Height),
-                ImageLockMode.ReadOnly, q1.PixelFormat);
+                ImageLockMode.WriteOnly, q1.PixelFormat);
 
             #endregion
 
