@@ -47,6 +47,7 @@ namespace Julia_UI
                 #endregion
 
                 #endregion
+                Image previous_image = picB_Julia.Image;
                 //coloring function
                 switch (fractal_Type)
                 {
@@ -71,6 +72,8 @@ namespace Julia_UI
                         picB_Julia.Image = Fractal_Generator.Julia_to_Picturebox(X_res, Y_res, start_X, start_Y, xoff, const_real, const_imag, max_iteration, color_choices, Fractal_Generator.Z_power_4_Color);
                         break;
                 }
+                if (previous_image != null && previous_image != picB_Julia.Image)
+                    previous_image.Dispose();
             }
         }
         private bool gather_input()

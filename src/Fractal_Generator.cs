@@ -84,6 +84,7 @@ namespace Julia_UI
             // Unlocking must come before Save, since a locked bitmap cannot be encoded.
             q1.UnlockBits(data);
             q1.Save(asd + ".png", ImageFormat.Png);
+            q1.Dispose();
             #endregion
         }
         /// <summary>
@@ -145,8 +146,8 @@ namespace Julia_UI
             // The pixels must be unlocked before the bitmap is returned or drawn.
             q1.UnlockBits(data);
             #endregion
-            // The caller owns the returned bitmap; assigning a new one to the picture box does not
-            // dispose the previous image.
+            // The caller owns the returned bitmap; the form disposes the previous image when a new
+            // one replaces it.
             return q1;
         }
 
