@@ -27,7 +27,7 @@ namespace Julia_UI
             #region part 1
             // The default 32-bit ARGB format of new Bitmap gives 4 bytes per pixel, which the x *
             // 4 offsets below depend on.
-            Bitmap q1 = new Bitmap(dimx, dimy);
+            Bitmap bitmap = new Bitmap(dimx, dimy);
             // With dimx equal to dimy, as the form passes them, yoff equals xoff.
             double yoff = xoff / dimx * dimy; // aspect ratio
 
@@ -40,8 +40,8 @@ namespace Julia_UI
             #region Bitmap test
 
 
-            BitmapData data = q1.LockBits(new Rectangle(0, 0, q1.Width, q1.Height),
-                ImageLockMode.WriteOnly, q1.PixelFormat);
+            BitmapData data = bitmap.LockBits(new Rectangle(0, 0, bitmap.Width, bitmap.Height),
+                ImageLockMode.WriteOnly, bitmap.PixelFormat);
 
             #endregion
 
@@ -80,11 +80,11 @@ namespace Julia_UI
             #region part 3
             // The file name is built from the view, constant and resolution, so renders with the
             // same settings overwrite one another in the working directory.
-            string asd = "xy" + startx + "_" + starty + "size" + xoff +"c" + const_real + "_" + const_imag + "res" + dimx;
+            string file_name = "xy" + startx + "_" + starty + "size" + xoff +"c" + const_real + "_" + const_imag + "res" + dimx;
             // Unlocking must come before Save, since a locked bitmap cannot be encoded.
-            q1.UnlockBits(data);
-            q1.Save(asd + ".png", ImageFormat.Png);
-            q1.Dispose();
+            bitmap.UnlockBits(data);
+            bitmap.Save(file_name + ".png", ImageFormat.Png);
+            bitmap.Dispose();
             #endregion
         }
         /// <summary>
@@ -97,7 +97,7 @@ namespace Julia_UI
             #region part 1
             // Same layout as Julia_to_File, but the bitmap is returned for display instead of
             // saved.
-            Bitmap q1 = new Bitmap(dimx, dimy);
+            Bitmap bitmap = new Bitmap(dimx, dimy);
             double yoff = xoff / dimx * dimy; // aspect ratio
 
             double[] current_position = new double[2];
@@ -109,8 +109,8 @@ namespace Julia_UI
             #region Bitmap test
 
 
-            BitmapData data = q1.LockBits(new Rectangle(0, 0, q1.Width, q1.Height),
-                ImageLockMode.WriteOnly, q1.PixelFormat);
+            BitmapData data = bitmap.LockBits(new Rectangle(0, 0, bitmap.Width, bitmap.Height),
+                ImageLockMode.WriteOnly, bitmap.PixelFormat);
 
             #endregion
 
@@ -144,11 +144,11 @@ namespace Julia_UI
 
             #region part 3
             // The pixels must be unlocked before the bitmap is returned or drawn.
-            q1.UnlockBits(data);
+            bitmap.UnlockBits(data);
             #endregion
             // The caller owns the returned bitmap; the form disposes the previous image when a new
             // one replaces it.
-            return q1;
+            return bitmap;
         }
 
         #region my testing grounds
