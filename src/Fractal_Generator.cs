@@ -159,13 +159,13 @@ namespace Julia_UI
         public static byte[] Julia_Color(double[] position, double[] constant, int max_iteration, int[] color_choices)
         {
             // Escape radius: iteration stops once |Z| reaches 10.
-            int x = 10;
+            int escape_radius = 10;
             Complex Z = new Complex(position[0], position[1]);
             Complex C = new Complex(constant[0], constant[1]);
             int num = 0;
             // num stays between 0 and max_iteration; points that never escape get num =
             // max_iteration.
-            while (num < max_iteration && Complex.Abs(Z) < x)
+            while (num < max_iteration && Complex.Abs(Z) < escape_radius)
             {
                 Z = Z * Z + C;
                 num++;
@@ -219,16 +219,16 @@ namespace Julia_UI
         /// </summary>
         public static byte[] Mandelbrot_Color(double[] position, double[] constant, int max_iteration, int[] color_choices)
         {
-            int x = 10;
+            int escape_radius = 10;
             // Unlike the Julia form, the pixel supplies C and Z starts at zero, so the constant
             // argument is not read.
-            Complex Z_old = new Complex(0 , 0);
+            Complex Z = new Complex(0 , 0);
             Complex C = new Complex(position[0], position[1]);
 
             int num = 0;
-            while (num < max_iteration && Complex.Abs(Z_old) < x)
+            while (num < max_iteration && Complex.Abs(Z) < escape_radius)
             {
-                Z_old = Z_old * Z_old + C;
+                Z = Z * Z + C;
                 num++;
             }
 
@@ -276,14 +276,14 @@ namespace Julia_UI
         {
             // A larger escape radius than the polynomial sets; exp grows quickly, so |Z| past 100
             // is treated as escaped.
-            int x = 100; //not sure on this one x=100;
+            int escape_radius = 100; //not sure on this one escape_radius=100;
             Complex Z = new Complex(position[0], position[1]);
             Complex C = new Complex(constant[0], constant[1]);
             int num = 0;
-            while (num < max_iteration && Complex.Abs(Z) < x)
+            while (num < max_iteration && Complex.Abs(Z) < escape_radius)
             {
                 // Complex.Exp of a large real part overflows to infinity, which Complex.Abs
-                // reports as not below x, ending the loop.
+                // reports as not below escape_radius, ending the loop.
                 Z = Complex.Exp(Z) + C;
                 num++;
             }
@@ -328,11 +328,11 @@ namespace Julia_UI
         /// </summary>
         public static byte[] Exponential_plus_linear_Color(double[] position, double[] constant, int max_iteration, int[] color_choices)
         {
-            int x = 100; //not sure on this one x=100;
+            int escape_radius = 100; //not sure on this one escape_radius=100;
             Complex Z = new Complex(position[0], position[1]);
             Complex C = new Complex(constant[0], constant[1]);
             int num = 0;
-            while (num < max_iteration && Complex.Abs(Z) < x)
+            while (num < max_iteration && Complex.Abs(Z) < escape_radius)
             {
                 // Z is added to its own exponential before C, so the update uses the old Z twice.
                 Z = Complex.Exp(Z) + Z + C;
@@ -379,11 +379,11 @@ namespace Julia_UI
         /// </summary>
         public static byte[] Sinh_z_square_Color(double[] position, double[] constant, int max_iteration, int[] color_choices)
         {
-            int x = 100; //not sure on this one x=100;
+            int escape_radius = 100; //not sure on this one escape_radius=100;
             Complex Z = new Complex(position[0], position[1]);
             Complex C = new Complex(constant[0], constant[1]);
             int num = 0;
-            while (num < max_iteration && Complex.Abs(Z) < x)
+            while (num < max_iteration && Complex.Abs(Z) < escape_radius)
             {
                 // Squaring happens inside Sinh, so the growth is far faster than for z^2 alone.
                 Z = Complex.Sinh(Z*Z) + C;
@@ -430,11 +430,11 @@ namespace Julia_UI
         /// </summary>
         public static byte[] Z_power_3_Color(double[] position, double[] constant, int max_iteration, int[] color_choices)
         {
-            int x = 10;
+            int escape_radius = 10;
             Complex Z = new Complex(position[0], position[1]);
             Complex C = new Complex(constant[0], constant[1]);
             int num = 0;
-            while (num < max_iteration && Complex.Abs(Z) < x)
+            while (num < max_iteration && Complex.Abs(Z) < escape_radius)
             {
                 // Three multiplications of the old Z give z^3 without calling Complex.Pow.
                 Z = Z * Z * Z + C;
@@ -481,11 +481,11 @@ namespace Julia_UI
         /// </summary>
         public static byte[] Z_power_4_Color(double[] position, double[] constant, int max_iteration, int[] color_choices)
         {
-            int x = 10;
+            int escape_radius = 10;
             Complex Z = new Complex(position[0], position[1]);
             Complex C = new Complex(constant[0], constant[1]);
             int num = 0;
-            while (num < max_iteration && Complex.Abs(Z) < x)
+            while (num < max_iteration && Complex.Abs(Z) < escape_radius)
             {
                 // Four multiplications give z^4; with radius 10 an escaping value can reach about
                 // 10^4 before the check.
