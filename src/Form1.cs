@@ -28,10 +28,10 @@ namespace Julia_UI
                 // The typed start values are shifted by xoff before use, and the generator adds
                 // back offsets in the range -xoff to +xoff, so with the defaults (xoff 4, start 0)
                 // the view runs from about -8 to 0 on each axis.
-                double start_X = (double)get_double("rTB_Start_X") - xoff;
+                double start_X = get_double("rTB_Start_X") - xoff;
                 // The Y start is shifted by xoff as well, not by a separate height, because the
                 // view is square.
-                double start_Y = (double)get_double("rTB_Start_Y") - xoff;
+                double start_Y = get_double("rTB_Start_Y") - xoff;
                 double const_real = get_double("rtb_Const_Real");
                 double const_imag = get_double("rtb_Const_Imag");
                 int max_iteration = get_int("rtb_max_iteration");

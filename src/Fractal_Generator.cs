@@ -184,28 +184,28 @@ namespace Julia_UI
                 if (color_choices[i] == 0)
                 {
                     // Example: num 25 of 50 gives 0.5 * 255 = 127 after the cast truncates.
-                    returnColor[i] = (byte)(((double)num / (double)max_iteration) * 255);
+                    returnColor[i] = (byte)(((double)num / max_iteration) * 255);
 
                 }
                 else if (color_choices[i] == 1)
                 {
-                    returnColor[i] = (byte)(255 - (((double)num / (double)max_iteration) * 255));
+                    returnColor[i] = (byte)(255 - (((double)num / max_iteration) * 255));
                 }
                 else if (color_choices[i] == 2)
                 {
                     // Peaks when num is half the limit: num 25 of 50 gives (50 - 0) / 50 * 255 =
                     // 255, and num 0 or 50 gives 0.
-                    returnColor[i] = (byte)((((double)max_iteration - (Math.Abs((double)num - ((double)max_iteration / 2)) * 2)) / (double)max_iteration) * 255);
+                    returnColor[i] = (byte)(((max_iteration - (Math.Abs(num - ((double)max_iteration / 2)) * 2)) / max_iteration) * 255);
                 }
                 else if (color_choices[i] == 3)
                 {
                     // The same peak shape squared, so it falls off faster: num 10 of 50 gives (30
                     // / 50)^2 * 255 = 91.
-                    returnColor[i] = (byte)((Math.Pow((((double)max_iteration - ((double)Math.Abs((double)num - (double)max_iteration / 2) * 2)) / (double)max_iteration), 2)) * 255);
+                    returnColor[i] = (byte)((Math.Pow(((max_iteration - (Math.Abs(num - (double)max_iteration / 2) * 2)) / max_iteration), 2)) * 255);
                 }
                 else if (color_choices[i] == 4)
                 {
-                    returnColor[i] = (byte)0;
+                    returnColor[i] = 0;
                 }
             }
 
@@ -241,26 +241,26 @@ namespace Julia_UI
             {
                 if (color_choices[i] == 0)
                 {
-                    returnColor[i] = (byte)(((double)num / (double)max_iteration) * 255);
+                    returnColor[i] = (byte)(((double)num / max_iteration) * 255);
 
                 }
                 // Separate if statements here rather than else-if; since the choices are exclusive
                 // the result is the same.
                 if (color_choices[i] == 1)
                 {
-                    returnColor[i] = (byte)(255 - (((double)num / (double)max_iteration) * 255));
+                    returnColor[i] = (byte)(255 - (((double)num / max_iteration) * 255));
                 }
                 if (color_choices[i] == 2)
                 {
-                    returnColor[i] = (byte)((((double)max_iteration - (Math.Abs((double)num - ((double)max_iteration / 2)) * 2)) / (double)max_iteration) * 255);
+                    returnColor[i] = (byte)(((max_iteration - (Math.Abs(num - ((double)max_iteration / 2)) * 2)) / max_iteration) * 255);
                 }
                 if (color_choices[i] == 3)
                 {
-                    returnColor[i] = (byte)((Math.Pow((((double)max_iteration - ((double)Math.Abs((double)num - (double)max_iteration / 2) * 2)) / (double)max_iteration), 2)) * 255);
+                    returnColor[i] = (byte)((Math.Pow(((max_iteration - (Math.Abs(num - (double)max_iteration / 2) * 2)) / max_iteration), 2)) * 255);
                 }
                 if (color_choices[i] == 4)
                 {
-                    returnColor[i] = (byte)0;
+                    returnColor[i] = 0;
                 }
             }
 
@@ -297,24 +297,24 @@ namespace Julia_UI
             {
                 if (color_choices[i] == 0)
                 {
-                    returnColor[i] = (byte)(((double)num / (double)max_iteration) * 255);
+                    returnColor[i] = (byte)(((double)num / max_iteration) * 255);
 
                 }
                 else if (color_choices[i] == 1)
                 {
-                    returnColor[i] = (byte)(255 - (((double)num / (double)max_iteration) * 255));
+                    returnColor[i] = (byte)(255 - (((double)num / max_iteration) * 255));
                 }
                 else if (color_choices[i] == 2)
                 {
-                    returnColor[i] = (byte)((((double)max_iteration - (Math.Abs((double)num - ((double)max_iteration / 2)) * 2)) / (double)max_iteration) * 255);
+                    returnColor[i] = (byte)(((max_iteration - (Math.Abs(num - ((double)max_iteration / 2)) * 2)) / max_iteration) * 255);
                 }
                 else if (color_choices[i] == 3)
                 {
-                    returnColor[i] = (byte)((Math.Pow((((double)max_iteration - ((double)Math.Abs((double)num - (double)max_iteration / 2) * 2)) / (double)max_iteration), 2)) * 255);
+                    returnColor[i] = (byte)((Math.Pow(((max_iteration - (Math.Abs(num - (double)max_iteration / 2) * 2)) / max_iteration), 2)) * 255);
                 }
                 else if (color_choices[i] == 4)
                 {
-                    returnColor[i] = (byte)0;
+                    returnColor[i] = 0;
                 }
             }
 
@@ -348,24 +348,24 @@ namespace Julia_UI
             {
                 if (color_choices[i] == 0)
                 {
-                    returnColor[i] = (byte)(((double)num / (double)max_iteration) * 255);
+                    returnColor[i] = (byte)(((double)num / max_iteration) * 255);
 
                 }
                 else if (color_choices[i] == 1)
                 {
-                    returnColor[i] = (byte)(255 - (((double)num / (double)max_iteration) * 255));
+                    returnColor[i] = (byte)(255 - (((double)num / max_iteration) * 255));
                 }
                 else if (color_choices[i] == 2)
                 {
-                    returnColor[i] = (byte)((((double)max_iteration - (Math.Abs((double)num - ((double)max_iteration / 2)) * 2)) / (double)max_iteration) * 255);
+                    returnColor[i] = (byte)(((max_iteration - (Math.Abs(num - ((double)max_iteration / 2)) * 2)) / max_iteration) * 255);
                 }
                 else if (color_choices[i] == 3)
                 {
-                    returnColor[i] = (byte)((Math.Pow((((double)max_iteration - ((double)Math.Abs((double)num - (double)max_iteration / 2) * 2)) / (double)max_iteration), 2)) * 255);
+                    returnColor[i] = (byte)((Math.Pow(((max_iteration - (Math.Abs(num - (double)max_iteration / 2) * 2)) / max_iteration), 2)) * 255);
                 }
                 else if (color_choices[i] == 4)
                 {
-                    returnColor[i] = (byte)0;
+                    returnColor[i] = 0;
                 }
             }
 
@@ -399,24 +399,24 @@ namespace Julia_UI
             {
                 if (color_choices[i] == 0)
                 {
-                    returnColor[i] = (byte)(((double)num / (double)max_iteration) * 255);
+                    returnColor[i] = (byte)(((double)num / max_iteration) * 255);
 
                 }
                 else if (color_choices[i] == 1)
                 {
-                    returnColor[i] = (byte)(255 - (((double)num / (double)max_iteration) * 255));
+                    returnColor[i] = (byte)(255 - (((double)num / max_iteration) * 255));
                 }
                 else if (color_choices[i] == 2)
                 {
-                    returnColor[i] = (byte)((((double)max_iteration - (Math.Abs((double)num - ((double)max_iteration / 2)) * 2)) / (double)max_iteration) * 255);
+                    returnColor[i] = (byte)(((max_iteration - (Math.Abs(num - ((double)max_iteration / 2)) * 2)) / max_iteration) * 255);
                 }
                 else if (color_choices[i] == 3)
                 {
-                    returnColor[i] = (byte)((Math.Pow((((double)max_iteration - ((double)Math.Abs((double)num - (double)max_iteration / 2) * 2)) / (double)max_iteration), 2)) * 255);
+                    returnColor[i] = (byte)((Math.Pow(((max_iteration - (Math.Abs(num - (double)max_iteration / 2) * 2)) / max_iteration), 2)) * 255);
                 }
                 else if (color_choices[i] == 4)
                 {
-                    returnColor[i] = (byte)0;
+                    returnColor[i] = 0;
                 }
             }
 
@@ -450,24 +450,24 @@ namespace Julia_UI
             {
                 if (color_choices[i] == 0)
                 {
-                    returnColor[i] = (byte)(((double)num / (double)max_iteration) * 255);
+                    returnColor[i] = (byte)(((double)num / max_iteration) * 255);
 
                 }
                 else if (color_choices[i] == 1)
                 {
-                    returnColor[i] = (byte)(255 - (((double)num / (double)max_iteration) * 255));
+                    returnColor[i] = (byte)(255 - (((double)num / max_iteration) * 255));
                 }
                 else if (color_choices[i] == 2)
                 {
-                    returnColor[i] = (byte)((((double)max_iteration - (Math.Abs((double)num - ((double)max_iteration / 2)) * 2)) / (double)max_iteration) * 255);
+                    returnColor[i] = (byte)(((max_iteration - (Math.Abs(num - ((double)max_iteration / 2)) * 2)) / max_iteration) * 255);
                 }
                 else if (color_choices[i] == 3)
                 {
-                    returnColor[i] = (byte)((Math.Pow((((double)max_iteration - ((double)Math.Abs((double)num - (double)max_iteration / 2) * 2)) / (double)max_iteration), 2)) * 255);
+                    returnColor[i] = (byte)((Math.Pow(((max_iteration - (Math.Abs(num - (double)max_iteration / 2) * 2)) / max_iteration), 2)) * 255);
                 }
                 else if (color_choices[i] == 4)
                 {
-                    returnColor[i] = (byte)0;
+                    returnColor[i] = 0;
                 }
             }
 
@@ -502,24 +502,24 @@ namespace Julia_UI
             {
                 if (color_choices[i] == 0)
                 {
-                    returnColor[i] = (byte)(((double)num / (double)max_iteration) * 255);
+                    returnColor[i] = (byte)(((double)num / max_iteration) * 255);
 
                 }
                 else if (color_choices[i] == 1)
                 {
-                    returnColor[i] = (byte)(255 - (((double)num / (double)max_iteration) * 255));
+                    returnColor[i] = (byte)(255 - (((double)num / max_iteration) * 255));
                 }
                 else if (color_choices[i] == 2)
                 {
-                    returnColor[i] = (byte)((((double)max_iteration - (Math.Abs((double)num - ((double)max_iteration / 2)) * 2)) / (double)max_iteration) * 255);
+                    returnColor[i] = (byte)(((max_iteration - (Math.Abs(num - ((double)max_iteration / 2)) * 2)) / max_iteration) * 255);
                 }
                 else if (color_choices[i] == 3)
                 {
-                    returnColor[i] = (byte)((Math.Pow((((double)max_iteration - ((double)Math.Abs((double)num - (double)max_iteration / 2) * 2)) / (double)max_iteration), 2)) * 255);
+                    returnColor[i] = (byte)((Math.Pow(((max_iteration - (Math.Abs(num - (double)max_iteration / 2) * 2)) / max_iteration), 2)) * 255);
                 }
                 else if (color_choices[i] == 4)
                 {
-                    returnColor[i] = (byte)0;
+                    returnColor[i] = 0;
                 }
             }
 
