@@ -1,10 +1,6 @@
 using System;
 using System.Drawing;
-using System.Drawing.Imaging;
-using System.IO; //byte to File
 using System.Windows.Forms;
-using System.Numerics; //for complex numbers
-using System.Runtime.Remoting.Contexts;
 
 namespace Julia_UI
 {
