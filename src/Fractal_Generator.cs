@@ -23,7 +23,7 @@ namespace Julia_UI
             double const_real, double const_imag, int max_iteration, int[] color_choice,
             Func<double[], double[], int, int[], byte[]> colour_function)
         {
-            #region part 1
+            #region set up
             // The default 32-bit ARGB format of new Bitmap gives 4 bytes per pixel, which the x *
             // 4 offsets below depend on.
             Bitmap bitmap = new Bitmap(dimx, dimy);
@@ -36,7 +36,7 @@ namespace Julia_UI
             byte[] paint_colour = new byte[4];
             //set some initial values
 
-            #region Bitmap test
+            #region lock bits
 
 
             BitmapData data = bitmap.LockBits(new Rectangle(0, 0, bitmap.Width, bitmap.Height),
@@ -46,7 +46,7 @@ namespace Julia_UI
 
             #endregion
 
-            #region part 2
+            #region colour pixels
 
 
             // Each pixel is written through Scan0 with Stride per row, so rows padded past Width *
@@ -76,7 +76,7 @@ namespace Julia_UI
                 }
             #endregion
 
-            #region part 3
+            #region save
             // The file name is built from the view, constant and resolution, so renders with the
             // same settings overwrite one another in the working directory.
             string file_name = "xy" + startx + "_" + starty + "size" + xoff +"c" + const_real + "_" + const_imag + "res" + dimx;
@@ -93,7 +93,7 @@ namespace Julia_UI
             double const_real, double const_imag, int max_iteration, int[] color_choice,
             Func<double[], double[], int, int[], byte[]> colour_function)
         {
-            #region part 1
+            #region set up
             // Same layout as Julia_to_File, but the bitmap is returned for display instead of
             // saved.
             Bitmap bitmap = new Bitmap(dimx, dimy);
@@ -105,7 +105,7 @@ namespace Julia_UI
             byte[] paint_colour = new byte[4];
             //set some initial values
 
-            #region Bitmap test
+            #region lock bits
 
 
             BitmapData data = bitmap.LockBits(new Rectangle(0, 0, bitmap.Width, bitmap.Height),
@@ -115,7 +115,7 @@ namespace Julia_UI
 
             #endregion
 
-            #region part 2
+            #region colour pixels
 
 
             for (int y = 0; y < data.Height; y++)
@@ -141,7 +141,7 @@ namespace Julia_UI
                 }
             #endregion
 
-            #region part 3
+            #region unlock
             // The pixels must be unlocked before the bitmap is returned or drawn.
             bitmap.UnlockBits(data);
             #endregion
@@ -150,8 +150,8 @@ namespace Julia_UI
             return bitmap;
         }
 
-        #region my testing grounds
-        #region julia 2
+        #region colour functions
+        #region julia
         /// <summary>
         /// coloring function Julia
         /// </summary>
@@ -321,7 +321,7 @@ namespace Julia_UI
             return returnColor;
         }
         #endregion
-        #region expoentil2
+        #region exponential plus linear
         /// <summary>
         /// z=exp(z)+z+c
         /// </summary>
@@ -372,7 +372,7 @@ namespace Julia_UI
             return returnColor;
         }
         #endregion
-        #region cosh
+        #region sinh
         /// <summary>
         /// z=sinh(z^2)+c
         /// </summary>
@@ -423,7 +423,7 @@ namespace Julia_UI
             return returnColor;
         }
         #endregion
-        #region z_ppower_3_2
+        #region z_power 3
         /// <summary>
         /// z=z^3+c
         /// </summary>
