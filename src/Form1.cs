@@ -34,7 +34,7 @@ namespace Julia_UI
                 //varaibles set
 
                 #region combo box selects
-                var fractal_Type = get_combo_box_seletion("cb_Fractal_Type");
+                var fractal_Type = get_combo_box_selection("cb_Fractal_Type");
 
                 // One entry per red, green and blue channel; each value picks a shading rule in
                 // the colour functions (0 rises with the escape count, 1 falls, 2 peaks at half
@@ -80,7 +80,7 @@ namespace Julia_UI
         /// Returns an empty string when no control has that name or nothing is selected, so the
         /// caller's switch matches no case.
         /// </summary>
-        private string get_combo_box_seletion(string _name)
+        private string get_combo_box_selection(string _name)
         {
             string a;
             Control[] c = this.Controls.Find(_name, true);
