@@ -33,7 +33,7 @@ namespace Julia_UI
             double[] current_position = new double[2];
             double[] c = { const_real, const_imag };
 
-            byte[] paint_colour = new byte[4];
+            byte[] paint_colour;
             //set some initial values
 
             #region lock bits
@@ -102,7 +102,7 @@ namespace Julia_UI
             double[] current_position = new double[2];
             double[] c = { const_real, const_imag };
 
-            byte[] paint_colour = new byte[4];
+            byte[] paint_colour;
             //set some initial values
 
             #region lock bits
@@ -128,8 +128,6 @@ namespace Julia_UI
                     // the imaginary axis points down the picture.
                     current_position[1] = starty + (2 * y - dimy + 1d) / dimy * yoff;
 
-                    // Each call allocates a fresh colour array, so the one made above is only a
-                    // starting value.
                     paint_colour = colour_function(current_position, c, max_iteration, color_choice);
 
                     //Here is where you can implement your coloring:
